@@ -1,4 +1,3 @@
-using EvsaRex.forms;
 using System;
 using System.Collections.Generic;
 using System.Linq;

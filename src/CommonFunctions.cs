@@ -10,6 +10,44 @@ namespace EvsaRex
 {
 	public static class CommonFunctions
 	{
+		// Device names as module.xml and status.xml give them:
+		public const string CU100C = "U100-C";
+		public const string CQAMBOX = "QAMBOX";
+		public const string CU144 = "U144";
+		public const string CU148 = "U148";
+		public const string CU149 = "U149";
+		public const string CU164 = "U164";
+		public const string CU168 = "U168";
+		public const string CU158 = "U158";
+		public const string CU159 = "U159";
+		public const string CU159D = "U159-D";
+		public const string CU159S = "U159-S";
+		public const string CU159B = "U159-B";
+		public const string CU159T = "U159-T";
+		public const string CU115 = "U115";
+		public const string CU116 = "U116";
+		public const string CU118 = "U118";
+		public const string CU208 = "U208";
+		public const string CU124 = "U124";
+		public const string CU125 = "U125";
+		public const string CU174 = "U174";
+		public const string CU194 = "U194";
+
+		// File names on the device:
+		public const string module_xml = "module.xml";
+		public const string settings_xml = "settings.xml";
+		public const string status_xml = "status.xml";
+		public const string module_settings_xml = "module_settings.xml";
+		public const string module_status_xml = "module_status.xml";
+		public const string box_configuration_xml = "box_configuration.xml";
+
+		// Root element names of those files:
+		public const string settings = "settings";
+		public const string status = "status";
+		public const string module_settings = "module_settings";
+		public const string module_status = "module_status";
+		public const string box_configuration = "box_configuration";
+
 		/// <summary>
 		/// Very easy method to Ping IP with default timeout ping.
 		/// </summary>
@@ -146,7 +184,7 @@ namespace EvsaRex
 			}
 		}
 
-		public static string ExtractIP(string ipstring)
+		public static string ExtractIP(this string ipstring)
 		{
 			if (String.IsNullOrEmpty(ipstring) || string.IsNullOrEmpty(ipstring))
 			{
