@@ -812,6 +812,7 @@ namespace EvsaRex
             _modules = _controller.ModuleBasesLive;
 
             if(_controller.Error != null) _error = _controller.Error;
+            if (_error != null) OnLogMessage("Finished with errors." + _error);
         }
 
         private async Task AddControllerStatic(ModuleBase mb)

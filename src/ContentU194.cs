@@ -30,7 +30,7 @@ namespace EvsaRex
                 List<XElement> xnodes = xElements.ToList();
                 List<XElement> statusnodes = statinputsettings.ToList();
                 _inputs = new List<SingleInputIPRX>();
-                for (int j = 0; j < xnodes.Count() - 1; j++)
+                for (int j = 0; j < xnodes.Count(); j++)
                 {
                     XElement inputelem = xnodes[j];
                     XElement statinputsett = statusnodes[j];
