@@ -355,7 +355,7 @@ namespace EvsaRex
                     {
                         ProcessXml(root1);
                         ProcessXml(root2);
-                        return _error == null;
+                        return base.Error == null;
                     }
                     break; ;
                 case CommonFunctions.status:
@@ -363,7 +363,7 @@ namespace EvsaRex
                     {
                         ProcessXml(root1);
                         ProcessXml(root2);
-                        return _error == null;
+                        return base.Error == null;
                     }
                     break;
                 case CommonFunctions.module_settings:
@@ -373,7 +373,7 @@ namespace EvsaRex
 						{
 							ProcessXml(root1);
 							ProcessXml(root2);
-							return _error == null;
+							return base.Error == null;
 						}
 					}
                     break;
@@ -384,7 +384,7 @@ namespace EvsaRex
 						{
 							ProcessXml(root1);
 							ProcessXml(root2);
-							return _error == null;
+							return base.Error == null;
 						}
 					}
                     break;
@@ -396,7 +396,7 @@ namespace EvsaRex
                         {
                             ProcessXml(root2);
                         }
-                        return _error == null;
+                        return base.Error == null;
 					}
 					_error = "XML invalid.";
 					return false;
