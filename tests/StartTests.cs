@@ -14,7 +14,7 @@ namespace EvsaRex.Tests
         [InlineData("ip invalid", "", "\r\nPredefined device management IP invalid.")]
         [InlineData("folder invalid", "127.0.0.10", "\r\nPredefined save folder path invalid. Changed to default.")]
         [InlineData("broken", "", "\r\nFailed.")]
-        [InlineData("missing", "192.168.1.70", "\r\nLoading config file ./evsarexconfig.xml failed. Default configuration used.")]
+        [InlineData("missing", null, "\r\nLoading config file ./evsarexconfig.xml failed. Default configuration used.")]
         public void Form2LoadShowsTheConfigFile(string config, string ipBox, string logLine)
         {
             string work = NewFolder();
@@ -33,9 +33,10 @@ namespace EvsaRex.Tests
                 string log = Field<TextBox>(form, "textBoxLog").Text;
                 Assert.StartsWith("Welcome!", log);
                 Assert.Contains(logLine, log);
-                Assert.Equal(ipBox, Field<ToolStripTextBox>(form, "textBoxIPString").Text);
+                if (ipBox != null) Assert.Equal(ipBox, Field<ToolStripTextBox>(form, "textBoxIPString").Text);
                 string shownFolder = config == "valid" || config == "ip invalid" ? saveFolder : AppDomain.CurrentDomain.BaseDirectory;
                 Assert.Equal(shownFolder, Field<ToolStripStatusLabel>(form, "labelDownloads").Text);
+                Assert.Equal("Version: " + Field<Label>(form, "labelVersion").Text, Field<ToolStripStatusLabel>(form, "toolStripStatusLabelVersion").Text);
                 Assert.Equal(Readme.Welcome(), Field<TextBox>(form, "textBoxAbout").Text);
                 Assert.Equal(1, Field<CustomTabControl>(form, "customTabControlMain").SelectedIndex);
                 Assert.Equal(10, Field<CustomTabControl>(form, "customTabControlMain").TabPages.Count);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -73,7 +74,9 @@ namespace EvsaRex.Tests
             using (Form2 form = ShowForm2(NewFolder()))
             {
                 Wait(Field<AHeadEnd>(form, "_aheadend").ReadDevice("127.0.0.11"));
-                Assert.Equal(3, Field<DataGridView>(form, "dgvU14xInputs").Rows.Count);
+                var inputs = Field<DataGridView>(form, "dgvU14xInputs");
+                Assert.Equal(new[] { Color.Empty, Color.MistyRose, Color.Gainsboro },
+                    inputs.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
 
                 Click(form, "buttonReset_Click");
 
