@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 // Form2 reads ./evsarexconfig.xml from the working folder, so tests that change it run one at a time.
@@ -46,14 +48,28 @@ namespace EvsaRex.Tests
             return form;
         }
 
-        /// <summary>Waits for an awaited read while the form's messages go on.</summary>
-        public static void Wait(Task task)
+        /// <summary>
+        /// Runs a read as the window does: its awaits come back to this thread through a WinForms
+        /// synchronization context, whose messages are handled until the read is done.
+        /// </summary>
+        public static void Wait(Func<Task> read)
         {
-            while (!task.IsCompleted)
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
             {
-                Application.DoEvents();
+                Task task = read();
+                while (!task.IsCompleted)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                task.GetAwaiter().GetResult();
             }
-            task.GetAwaiter().GetResult();
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
         }
 
         static Timer answering;

@@ -18,7 +18,7 @@ namespace EvsaRex.Tests
             var headEnd = new AHeadEnd();
             foreach (string address in addresses)
             {
-                headEnd.ReadDevice(address).GetAwaiter().GetResult();
+                Wait(() => headEnd.ReadDevice(address));
             }
             return headEnd;
         }
@@ -41,7 +41,7 @@ namespace EvsaRex.Tests
             LoadDeviceEventArgs finished = null;
             headEnd.LoadDeviceFinished += (s, e) => finished = e;
 
-            headEnd.ReadDevice(address).GetAwaiter().GetResult();
+            Wait(() => headEnd.ReadDevice(address));
 
             Assert.True(finished.MB.IsValid, finished.MB.Error);
             Assert.Equal(name, headEnd.Modules.Single().Name);
@@ -75,7 +75,7 @@ namespace EvsaRex.Tests
             var log = new List<string>();
             headEnd.WriteLogMessage += (s, m) => log.Add(m);
 
-            headEnd.ReadDevice("127.0.0.10", true).GetAwaiter().GetResult();
+            Wait(() => headEnd.ReadDevice("127.0.0.10", true));
 
             Assert.Equal(new[] { "U144", "U158", "U125" }, headEnd.Modules.Select(m => m.Name));
             Assert.Same(headEnd.Controller.ModuleBasesLive, headEnd.Modules);
@@ -90,7 +90,7 @@ namespace EvsaRex.Tests
             LoadDeviceEventArgs finished = null;
             headEnd.LoadDeviceFinished += (s, e) => finished = e;
 
-            headEnd.ReadDevice("127.0.0.250").GetAwaiter().GetResult();
+            Wait(() => headEnd.ReadDevice("127.0.0.250"));
 
             Assert.False(finished.MB.IsValid);
             Assert.Contains("http://127.0.0.250/module.xml", finished.MB.Error);
@@ -108,7 +108,7 @@ namespace EvsaRex.Tests
             var headEnd = new AHeadEnd();
             foreach (string address in addresses)
             {
-                headEnd.ReadDevice(address, allModules).GetAwaiter().GetResult();
+                Wait(() => headEnd.ReadDevice(address, allModules));
             }
             string folder = NewFolder();
 

@@ -27,7 +27,7 @@ namespace EvsaRex.Tests
                 Assert.Equal(newFolder, Field<ToolStripStatusLabel>(form, "labelDownloads").Text);
                 Assert.Equal(newFolder, XElement.Load("evsarexconfig.xml").Element("save_folder_path").Value);
 
-                Wait(Field<AHeadEnd>(form, "_aheadend").ReadDevice("127.0.0.11"));
+                Wait(() => Field<AHeadEnd>(form, "_aheadend").ReadDevice("127.0.0.11"));
                 Click(form, "buttonDownloadFiles_Click");
                 Assert.EndsWith("Files saved in " + Path.Combine(newFolder, "B1_S3_U144_127.0.0.11_0017720A0B11"),
                     Field<TextBox>(form, "textBoxLog").Text);
@@ -73,7 +73,7 @@ namespace EvsaRex.Tests
         {
             using (Form2 form = ShowForm2(NewFolder()))
             {
-                Wait(Field<AHeadEnd>(form, "_aheadend").ReadDevice("127.0.0.11"));
+                Wait(() => Field<AHeadEnd>(form, "_aheadend").ReadDevice("127.0.0.11"));
                 var inputs = Field<DataGridView>(form, "dgvU14xInputs");
                 Assert.Equal(new[] { Color.Empty, Color.MistyRose, Color.Gainsboro },
                     inputs.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
@@ -84,7 +84,7 @@ namespace EvsaRex.Tests
                 Assert.Equal(0, Field<TreeView>(form, "treeViewOverview").Nodes.Count);
                 Assert.EndsWith("\r\nReset done.", Field<TextBox>(form, "textBoxLog").Text);
 
-                Wait(Field<AHeadEnd>(form, "_aheadend").ReadDevice("127.0.0.17"));
+                Wait(() => Field<AHeadEnd>(form, "_aheadend").ReadDevice("127.0.0.17"));
                 Assert.Equal(new[] { "U194" }, Field<TreeView>(form, "treeViewOverview").Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal(3, Field<DataGridView>(form, "dgvU194inputs").Rows.Count);
             }
