@@ -36,12 +36,12 @@ namespace EvsaRex.Tests
         public static string Stub(string file) =>
             Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/devices", file));
 
-        /// <summary>Form2 shown in a new working folder that holds an evsarexconfig.xml with these values.</summary>
-        public static Form2 ShowForm2(string saveFolder, string startIp = "127.0.0.10")
+        /// <summary>Form2 shown in a new working folder that holds an evsarexconfig.xml with this save folder.</summary>
+        public static Form2 ShowForm2(string saveFolder)
         {
             string work = NewFolder();
             File.WriteAllText(Path.Combine(work, "evsarexconfig.xml"),
-                $"<evsarex_config><save_folder_path>{saveFolder}</save_folder_path><start_ip>{startIp}</start_ip></evsarex_config>");
+                $"<evsarex_config><save_folder_path>{saveFolder}</save_folder_path><start_ip>127.0.0.10</start_ip></evsarex_config>");
             Directory.SetCurrentDirectory(work);
             var form = new Form2();
             form.Show();

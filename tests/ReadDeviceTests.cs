@@ -13,12 +13,12 @@ namespace EvsaRex.Tests
     /// </summary>
     public class ReadDeviceTests
     {
-        static AHeadEnd Read(params string[] addresses)
+        static AHeadEnd Read(bool allModules, params string[] addresses)
         {
             var headEnd = new AHeadEnd();
             foreach (string address in addresses)
             {
-                Wait(() => headEnd.ReadDevice(address));
+                Wait(() => headEnd.ReadDevice(address, allModules));
             }
             return headEnd;
         }
@@ -59,7 +59,7 @@ namespace EvsaRex.Tests
         [Fact]
         public void ReadControllerTakesItsModulesFromItsFiles()
         {
-            var headEnd = Read("127.0.0.10");
+            var headEnd = Read(false, "127.0.0.10");
 
             Assert.Equal("U100-C", headEnd.LastAddedDevice.Name);
             Assert.Equal(new[] { "U144", "U158", "U125", "U174" }, headEnd.Modules.Select(m => m.Name));
@@ -105,11 +105,7 @@ namespace EvsaRex.Tests
         [InlineData(true, "HeadEndFiles/B1_S7_U125_127.0.0.15_0017720A0B15/settings.xml", "127.0.0.10")]
         public void SaveFilesWritesEachDevicesFiles(bool allModules, string file, params string[] addresses)
         {
-            var headEnd = new AHeadEnd();
-            foreach (string address in addresses)
-            {
-                Wait(() => headEnd.ReadDevice(address, allModules));
-            }
+            var headEnd = Read(allModules, addresses);
             string folder = NewFolder();
 
             Assert.True(headEnd.SaveFiles(folder));
