@@ -70,7 +70,7 @@ namespace EvsaRex
             catch (Exception ex)
             {
                 _loadstatus = FileLoadStatus.failed;
-                throw new Exception("Error: failed parsing XML.\r\n" + ex.Message, ex.InnerException);
+                throw new Exception("Error: failed parsing XML.\r\n" + ex.Message, ex);
             }
         }
 
@@ -189,7 +189,7 @@ namespace EvsaRex
                     try
                     {
                         var xml = XDocument.Load(openFileDialog.FileName, LoadOptions.None)?.Root;
-                        if (rootname == xml.Name.LocalName)
+                        if (rootname == null || rootname == xml.Name.LocalName)
                         {
                             _loadstatus = FileLoadStatus.completed;
                             return xml;

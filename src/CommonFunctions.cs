@@ -72,6 +72,10 @@ namespace EvsaRex
 			{
 				return false;
 			}
+			finally
+			{
+				pingsender.Dispose();
+			}
 			return false;
 		}
 		public static async Task<bool> PingSuccessfulAsync(string ip, int timeout)
@@ -95,6 +99,10 @@ namespace EvsaRex
 			catch
 			{
 				return false;
+			}
+			finally
+			{
+				pinger.Dispose();
 			}
 			return false;
 		}
@@ -129,6 +137,10 @@ namespace EvsaRex
 				string err = "ERR[ping]: " + exc.Message;
 				
 				return false;
+			}
+			finally
+			{
+				pinger.Dispose();
 			}
 		}
 

@@ -70,7 +70,7 @@ namespace Rebuild
 			catch (Exception exc)
 			{
 				_loadStatus = LoadStatus2.Failed;
-				throw new Exception($"Error: failed parsing XML.\r\n{exc.Message}", exc.InnerException);
+				throw new Exception($"Error: failed parsing XML.\r\n{exc.Message}", exc);
 			}
 		}
 
@@ -89,8 +89,7 @@ namespace Rebuild
 		}
 		private async Task<string> GetFileStringAsync(string filepath)
 		{
-			// avoid CertificateRequireError
-			var handler = new HttpClientHandler() { ServerCertificateCustomValidationCallback = (senderssl, cert, chain, sslPolicyErrors) => { return true; } };
+			var handler = new HttpClientHandler();
 
 			using (var hc = new HttpClient(handler))
 			{
