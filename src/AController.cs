@@ -53,7 +53,7 @@ namespace EvsaRex
             _mbListStatic = new List<ModuleBase>();
 			for (int i = 0; i < msl.Count; i++) 
 			{
-                ModuleBase tmp = new ModuleBase(msl[i], ssl[i]);	// here root1 = settings, root2 = status
+                ModuleBase tmp = new ModuleBase(msl[i], ssl.Find(st => st.Parent.Attribute("mainip")?.Value == msl[i].Attribute("mainip")?.Value));	// here root1 = settings, root2 = status
 				if (tmp.IsValid)
                 {
 					_mbListStatic.Add(tmp);

@@ -462,6 +462,7 @@ namespace EvsaRex
                 _dtQboxFMChannels.Columns.Add("SID");
 
                 i = 0;
+                int j = 0;
                 qboxmodules?.ForEach(mb => {
                     mb.QBOX?.Channels?.ForEach(ch =>
                     {
@@ -487,12 +488,11 @@ namespace EvsaRex
                         if (d == null) _dtQboxLcnServices.Rows.Add(temp);
                     });
 
-                    i = 0;
                     mb.QBOX?.FmServices?.ForEach(ch =>
                     {
                         string[] temp = new string[]
                         {
-                                (++i).ToString(), ch.Num.ToString(), ch.Enabled,
+                                (++j).ToString(), ch.Num.ToString(), ch.Enabled,
                                 ch.Name,
                                 ch.Frequency.ToString("0.00"), ch.SID.ToString()
                         };
@@ -769,6 +769,7 @@ namespace EvsaRex
                     case "U159-S":
                     case "U159-D":
                     case "U159-B":
+                    case "U159-T":
                     case "U144":
                     case "U148":
                     case "U149":
@@ -776,6 +777,8 @@ namespace EvsaRex
                     case "U158":
                     case "U164":
                     case "U168":
+                    case "U115":
+                    case "U116":
                     case "U118":
                     case "U208":
                     case "U174":
@@ -931,6 +934,14 @@ namespace EvsaRex
         {
             _dtU14Xinputs = null; _dtU14Xoutputs = null;
             _dtU159inputs = null; _dtU159outputs = null; _dtU159services = null;
+            _dtU16Xinputs = null; _dtU16Xoutputs = null;
+            _dtU158inputs = null; _dtU158outputs = null;
+            _dtU125inputs = null; _dtU125outputs = null;
+            _dtU11Xinputs = null; _dtU11Xoutputs = null;
+            _dtQboxChannels = null; _dtQboxFMChannels = null; _dtQboxLcnServices = null;
+            _dtU194inputs = null; _dtU194outputs = null;
+            _dtU174inputs = null; _dtU174outputs = null;
+            _dtTestOutputsRF = null; _dtOutputsIP = null;
         }
 
         public bool SaveFiles(string firstfolderpath)

@@ -143,6 +143,7 @@ namespace EvsaRex
                     case "U164":
                     case "U168":
                     case "U125":
+                    case "U124":
                     case "U115":
                     case "U116":
                     case "U118":

@@ -22,7 +22,7 @@ namespace EvsaRex
 		{ 
 			get
 			{
-				if (Name == CommonFunctions.CU159 || Name == CommonFunctions.CU159S || Name == CommonFunctions.CU159B || Name == CommonFunctions.CU159D) 
+				if (Name == CommonFunctions.CU159 || Name == CommonFunctions.CU159S || Name == CommonFunctions.CU159B || Name == CommonFunctions.CU159D || Name == CommonFunctions.CU159T) 
 					return new ContentU159(this.SettingsXml, this.StatusXml);
 				else
 					return null;
@@ -186,6 +186,10 @@ namespace EvsaRex
                     _error = $"ERR[ping]: {e.Message}";
                     return this;
 				}
+                finally
+                {
+                    ping.Dispose();
+                }
 			}
 			XElement xml = await AFileLoader.GetXmlAsync(destination, CommonFunctions.module_xml);
 			if (xml == null)
@@ -198,7 +202,7 @@ namespace EvsaRex
 			if (this.Name == null)
 			{
 				_error = "Error: device name = null";
-				return null;
+				return this;
 			}
 			switch (this.Name)	// switch over name attribute
 			{
@@ -223,11 +227,13 @@ namespace EvsaRex
 				case CommonFunctions.CU159S:
 				case CommonFunctions.CU159B:
 				case CommonFunctions.CU159T:
+				case CommonFunctions.CU115:
 				case CommonFunctions.CU116:
 				case CommonFunctions.CU118:
 				case CommonFunctions.CU208:
 				case CommonFunctions.CU174:
 				case CommonFunctions.CU194:
+				case CommonFunctions.CU124:
 				case CommonFunctions.CU125:
 					{
 						xml = await AFileLoader.GetXmlAsync(destination, CommonFunctions.settings_xml);
@@ -250,7 +256,7 @@ namespace EvsaRex
 					}
 				default:
 					_error = "Error: unsupported device.";
-					return null;			
+					return this;			
 			}
 			
 
@@ -486,7 +492,6 @@ namespace EvsaRex
 						try
 						{
 							System.IO.Directory.CreateDirectory(path);
-							this._lastSavePath = path;
                         }
 						catch (Exception e)
 						{
@@ -500,6 +505,7 @@ namespace EvsaRex
 						if (ModuleXml != null) this.ModuleXml.Document.Save(System.IO.Path.Combine(path, CommonFunctions.module_xml));
 						if (ModuleSettingsXml != null) this.ModuleSettingsXml.Document.Save(System.IO.Path.Combine(path, CommonFunctions.module_settings_xml));
                         if (ModuleStatusXml != null) this.ModuleStatusXml.Document.Save(System.IO.Path.Combine(path, CommonFunctions.module_status_xml));
+						this._lastSavePath = path;
                     }
 					catch (Exception e)
 					{
