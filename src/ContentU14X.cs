@@ -38,7 +38,7 @@ namespace EvsaRex
 
             var sett = _settings?.XPathSelectElements("dvbs_frontends/channel")?.ToList();
             var stat = _status?.XPathSelectElements("dvbs_frontends/channel")?.ToList();
-            for (int i = 0; i < sett.Count; i++)
+            for (int i = 0; i < sett.Count && i < stat.Count; i++)
             {
                 var s = new SingleInputU14X(sett[i], stat[i]);
                 _inputs.Add(s);
@@ -133,22 +133,22 @@ namespace EvsaRex
                     break;
             }
             _enabled = _chSett.Element("fe_ena")?.Value == "on";
-            double.TryParse(_chSett.Element("frequency")?.Value, out _frequency);
+            double.TryParse(_chSett.Element("frequency")?.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _frequency);
             _alias = _chSett.Element("alias")?.Value;
             int.TryParse(_chSett.Element("ts_id")?.Value, out _tsid);
             int.TryParse(_chSett.Element("on_id")?.Value, out _onid);
 
             _status = _chStat.Element("status")?.Value;
-            double.TryParse(_chStat.Element("eb_n0")?.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out _ebn);
-            double.TryParse(_chStat.Element("c_n")?.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out _cnr);
+            double.TryParse(_chStat.Element("eb_n0")?.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _ebn);
+            double.TryParse(_chStat.Element("c_n")?.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _cnr);
 
-            double.TryParse(_chStat.Element("ber")?.Value, out _ber);
+            double.TryParse(_chStat.Element("ber")?.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _ber);
             _ber /= 1000D;
-            double.TryParse(_chStat.Element("if_frequency")?.Value, out double _locfreq);
+            double.TryParse(_chStat.Element("if_frequency")?.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out double _locfreq);
             _if = (int)(_locfreq / 1000);
 
             int.TryParse(_chSett.Element("symbol_rate")?.Value, out _symbolrate);
-            double.TryParse(_chStat.Element("power")?.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out _power);
+            double.TryParse(_chStat.Element("power")?.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _power);
 
             _dvb = _chStat.Element("standard")?.Value;
             _psk = _chStat.Element("modulation")?.Value;

@@ -36,7 +36,7 @@ namespace EvsaRex
                     // both available --> Combine
                     List<XElement> settingsInputChannelsList = _settings?.XPathSelectElements("dvbct_frontends/module/channel")?.ToList();
                     List<XElement> statusInputChannelsList = _status?.XPathSelectElements("dvbct_frontends/module/channel")?.ToList();
-                    for (int i = 0; i < settingsInputChannelsList.Count; i++)
+                    for (int i = 0; i < settingsInputChannelsList.Count && i < statusInputChannelsList.Count; i++)
                     {
                         SingleInputU16X input = new SingleInputU16X(settingsInputChannelsList[i], statusInputChannelsList[i]);
                         _inputs.Add(input);

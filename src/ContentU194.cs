@@ -24,7 +24,7 @@ namespace EvsaRex
             #region inputs
             IEnumerable<XElement> xElements = _settings?.XPathSelectElements("ip_receive/ip_rx");
             IEnumerable<XElement> statinputsettings = _status?.XPathSelectElements("ip_rx/channel");
-            if (xElements.Count() > 0 && statinputsettings.Count() > 0 && xElements.Count() == statinputsettings.Count())
+            if (xElements?.Count() > 0 && statinputsettings?.Count() > 0 && xElements.Count() == statinputsettings.Count())
             {
                 // inputs for labelprint
                 List<XElement> xnodes = xElements.ToList();
@@ -46,13 +46,13 @@ namespace EvsaRex
 
             List<XElement> settingsIpTx = _settings?.XPathSelectElements("ip_transmit/ip_tx")?.ToList();
 
-            for (int i = 0; i < settingsIpTx.Count; i++)
+            for (int i = 0; i < settingsIpTx?.Count; i++)
             {
                 XElement txxelm = settingsIpTx[i];
                 string num = txxelm.Attribute("num").Value;
                 string statchannnelslk = "ip_tx/channel" + "[@num = '" + num + "']";
                 XElement statrxsingelchannel = _status?.XPathSelectElement(statchannnelslk);
-                if (i < _inputs.Count || statrxsingelchannel != null)
+                if (i < _inputs?.Count || statrxsingelchannel != null)
                 {
                     SingleOutputStreamer ipTxElem = new SingleOutputStreamer(txxelm, statrxsingelchannel);
                     _outputs.Add(ipTxElem);

@@ -16,7 +16,7 @@ namespace EvsaRex
 
         public OutputIP(XElement settingsxml, XElement statusxml)
         {
-            if (settingsxml == null  && statusxml == null)
+            if (settingsxml == null  || statusxml == null)
             {
                 return;
             }

@@ -19,7 +19,7 @@ namespace EvsaRex
 
         public OutputRF(XElement settingsxml, XElement statusxml)
         {
-            if (settingsxml == null && statusxml == null)
+            if (settingsxml == null || statusxml == null)
             {
                 return;
             }
@@ -107,7 +107,7 @@ namespace EvsaRex
 
                         output.TSID = ch;
                         output.ONID = o;
-                        output.Alias = muxAlias;
+                        output.Alias = muxAlias ?? output.Alias;
                     }
 
                     break;

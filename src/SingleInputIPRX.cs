@@ -32,8 +32,8 @@ namespace EvsaRex
                 _rtp = settingsIprx?.Element("rtp_udpn")?.Value == "on" ? "rtp" : "udp";
 
                 // Status
-                string all = statusChannel?.Element("alias")?.Value ?? statusChannel?.Element("alias")?.Value;
-                int idx = all.LastIndexOf(",");
+                string all = statusChannel?.Element("alias")?.Value ?? settingsIprx?.Element("alias")?.Value;
+                int idx = all?.LastIndexOf(",") ?? -1;
                 _alias = idx > -1 ? all.Substring(idx + 1).Trim() + " (" + all.Substring(0, idx) + ")" : all;
                 Int32.TryParse(statusChannel?.Element("tsid")?.Value, out this._tsid);                            // *
                 Int32.TryParse(statusChannel?.Element("onid")?.Value, out this._onid);                            // *

@@ -21,7 +21,7 @@ namespace EvsaRex
                 _on = settingsChan?.Element("enable")?.Value == "true" ? "on" : "off";
                 _enabled = settingsChan?.Element("enable")?.Value == "true";
                 _dvb = settingsChan?.Element("system")?.Attribute("name")?.Value;
-                Double.TryParse(settingsChan?.Element("frequency")?.Value, out this._frequency);
+                Double.TryParse(settingsChan?.Element("frequency")?.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out this._frequency);
                 _frequency = _frequency / 1000;
 
                 // Status

@@ -57,7 +57,7 @@ namespace EvsaRex
             }
         }
 
-        public string ActualServiceString => string.Format("{0},{1},{2},{3},{4},{5},{6},{7}",
+        public string ActualServiceString => string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7}",
                 Name, Frequency, TSID, ONID, SID, SType, Scrambled, RunningStatus);
 
         public SingleOutputServiceU159(XElement listElement)

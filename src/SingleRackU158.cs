@@ -24,7 +24,7 @@ namespace EvsaRex
             // Inputs ----------------
             IEnumerable<XElement> settInputChannelsList = _settings?.XPathSelectElements("ip_receive/ip_rx");
             IEnumerable<XElement> statInputChannelsList = _status?.XPathSelectElements("ip_rx/channel");
-            if (settInputChannelsList.Count() > 0 && statInputChannelsList.Count() > 0 && settInputChannelsList.Count() == statInputChannelsList.Count())
+            if (settInputChannelsList?.Count() > 0 && statInputChannelsList?.Count() > 0 && settInputChannelsList.Count() == statInputChannelsList.Count())
             {
                 List<XElement> settInputChannelsListList = settInputChannelsList.ToList();
                 List<XElement> statInputChannelsListList = statInputChannelsList.ToList();
@@ -42,7 +42,7 @@ namespace EvsaRex
             // Outputs ----------------
             IEnumerable<XElement> settOutputChannelsList = _settings?.XPathSelectElements("qam_service/channel");
             IEnumerable<XElement> statOutputChannelsList = _status?.XPathSelectElements("output/channel");
-            if (statOutputChannelsList != null && statOutputChannelsList.Count() == settOutputChannelsList.Count())
+            if (statOutputChannelsList != null && statOutputChannelsList.Count() == settOutputChannelsList?.Count())
             {
                 List<XElement> settOutputChannelsListList = settOutputChannelsList.ToList();
                 List<XElement> statOutputChannelsListList = statOutputChannelsList.ToList();
@@ -66,7 +66,7 @@ namespace EvsaRex
         XElement _chstat;
 
         public string Num => _chstat?.Attribute("num").Value;
-        public string Alias { get { string all = _chstat?.Element("alias").Value; int idx = all.LastIndexOf(","); return idx > -1 ? all.Substring(idx + 1).Trim() + " (" + all.Substring(0, idx) + ")" : all; } }
+        public string Alias { get { string all = _chstat?.Element("alias")?.Value; int idx = all?.LastIndexOf(",") ?? -1; return idx > -1 ? all.Substring(idx + 1).Trim() + " (" + all.Substring(0, idx) + ")" : all; } }
         public string Status => _chstat?.Element("status").Value;
         public string TSID => _chstat?.Element("tsid").Value;
         public string ONID => _chstat?.Element("onid").Value;

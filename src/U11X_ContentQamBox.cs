@@ -62,7 +62,7 @@ namespace EvsaRex
             get
             {
                 IEnumerable<XElement> fmservices = _boxConfiguration?.XPathSelectElements("settings/fm_service/channel");
-                if (fmservices.Count() > 0)
+                if (fmservices?.Count() > 0)
                 {
                     List<SingleQamBoxFM> fms = new List<SingleQamBoxFM>();
                     foreach (XElement fmchannel in fmservices)
@@ -163,15 +163,15 @@ namespace EvsaRex
         public string Alias => _chInput?.Element("alias")?.Value;
         public int TSID => int.TryParse(_chInput?.Element("ts_id")?.Value, out int result) ? result : 0;
         public int ONID => int.TryParse(_chInput?.Element("on_id")?.Value, out int result) ? result : 0;
-        public double Frequency => double.TryParse(_chInput?.Element("frequency")?.Value, out double result) ? result : 0;
+        public double Frequency => double.TryParse(_chInput?.Element("frequency")?.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double result) ? result : 0;
         public int SymbolRate => int.TryParse(_chInput?.Element("symbol_rate")?.Value, out int result) ? result : 0;
         public string Input => _chInput?.Element("input")?.Value;
         public string Polarisation => _polarisation;
         public int NumQAM => int.TryParse(_chOutput?.Attribute("num")?.Value, out int result) ? result : 0;
         public string EnabledQAM => _chOutput?.XPathSelectElement("output/rf_on")?.Value;
         public int QAMOrder => int.TryParse(_chOutput?.XPathSelectElement("parameter/qam_order")?.Value, out int result) ? result : 0;
-        public double FrequencyQAM => double.TryParse(_chOutput?.XPathSelectElement("output/carrier_frequency")?.Value, out double result) ? result / 1000000 : 0;
-        public double SymbolrateQAM => double.TryParse(_chOutput?.XPathSelectElement("parameter/symbol_rate")?.Value, out double result) ? result / 1000 : 0;
+        public double FrequencyQAM => double.TryParse(_chOutput?.XPathSelectElement("output/carrier_frequency")?.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double result) ? result / 1000000 : 0;
+        public double SymbolrateQAM => double.TryParse(_chOutput?.XPathSelectElement("parameter/symbol_rate")?.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double result) ? result / 1000 : 0;
         public bool JessMode { get { int.TryParse(_chInput?.Parent?.Element("jess_mode")?.Value, out int jessmode); return jessmode > 0; } }
         public string Status => _chInputStatus?.Element("status")?.Value ?? "n.a.";
         public string Satellite => _satellite;
@@ -238,7 +238,7 @@ namespace EvsaRex
             get
             {
                 string tmp = _lcnService?.Element("alias")?.Value;
-                int ntest = tmp.LastIndexOf(",");
+                int ntest = tmp?.LastIndexOf(",") ?? -1;
                 if (ntest > -1)
                 {
                     return tmp.Substring(0, ntest);

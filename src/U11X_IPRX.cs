@@ -24,7 +24,7 @@ namespace EvsaRex
             #region inputs
             IEnumerable<XElement> xElements = _settings?.XPathSelectElements("ip_receive/ip_rx");
             IEnumerable<XElement> statinputsettings = _status?.XPathSelectElements("ip_rx/channel");
-            if (xElements.Count() > 0 && statinputsettings.Count() > 0 && xElements.Count() == statinputsettings.Count())
+            if (xElements?.Count() > 0 && statinputsettings?.Count() > 0 && xElements.Count() == statinputsettings.Count())
             {
                 // inputs for labelprint
                 List<XElement> xnodes = xElements.ToList();
@@ -47,7 +47,7 @@ namespace EvsaRex
 
             List<SingleOutputU11X> singleoutputs = new List<SingleOutputU11X>();
 
-            if (statOutputChannels != null && statOutputChannels.Count() == outputchannels.Count())
+            if (statOutputChannels != null && statOutputChannels.Count() == outputchannels?.Count())
             {
                 List<XElement> chsettingsnodes = outputchannels.ToList();
                 var statOutputChannelsList = statOutputChannels.ToList();
