@@ -152,6 +152,9 @@ namespace EvsaRex
 			backgroundPainter.Dispose();
 			foregroundPainter.Dispose();
 			g.Dispose();
+			stringFormat.Dispose();
+			if (selected)
+				tabFont.Dispose();
 		}
 
 		private int DpiScale(int number)

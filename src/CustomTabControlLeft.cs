@@ -64,7 +64,7 @@ namespace EvsaRex {
             DoubleBuffered = true;
             DrawMode = TabDrawMode.OwnerDrawFixed; SizeMode = TabSizeMode.Fixed;
             Size = new Size(DpiFit(300), DpiFit(100));
-            ItemSize = new Size(DpiFit(32), DpiFit(180));
+            ItemSize = new Size(32, 180);
             Padding = new Point(DpiFit(12), DpiFit(6));
             // Set default colors.
             BackgroundColor = SystemColors.Control;
@@ -148,6 +148,7 @@ namespace EvsaRex {
                 Point start = new Point(ItemSize.Height - 1, 0);
                 Point end = new Point(ItemSize.Height - 1, Height);
                 gfx.DrawLine(pen, start, end);
+                pen.Dispose();
             }
         }
         #endregion
@@ -184,6 +185,7 @@ namespace EvsaRex {
             back.Dispose();
             fore.Dispose();
             g.Dispose();
+            format.Dispose();
         }
     }
 }

@@ -15,7 +15,7 @@ namespace EvsaRex {
         /// <summary>
         /// Factor between the system DPI and the default DPI of 96.
         /// </summary>
-        public double DpiFactor => CreateGraphics().DpiX / 96.0d;
+        public double DpiFactor { get { using (var graphics = CreateGraphics()) return graphics.DpiX / 96.0d; } }
         /// <summary>
         /// Value used to scale a number to be displayed correctly on a high DPI display.
         /// </summary>
@@ -46,7 +46,7 @@ namespace EvsaRex {
             // Call the base event.
             base.OnPaintBackground(e);
             // Set the background and line colors.
-            Color back = BackColor, line = SystemColors.ScrollBar;
+            Color back = BackColor, line = LineColorEnabled ? LineColor : SystemColors.ScrollBar;
             // Create the graphics interface to be used.
             Brush backBrush = new SolidBrush(back);
             Pen linePen = new Pen(line);

@@ -41,9 +41,10 @@ namespace EvsaRex {
             Rectangle rect = e.ToolStrip.ClientRectangle;
             Graphics g = e.Graphics;
             // Fill the toolstrip with a brush using the system control color.
-            g.FillRectangle(new SolidBrush(SystemColors.Control), rect);
+            using (var brush = new SolidBrush(SystemColors.Control)) g.FillRectangle(brush, rect);
             // Draw the custom line inplace of the normal line with a custom drawing method.
             g.DrawLine(line, rect.Left, rect.Bottom - 2, rect.Right, rect.Bottom - 2);
+            line.Dispose();
         }
     }
 }

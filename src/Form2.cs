@@ -318,7 +318,7 @@ namespace EvsaRex
 
 
             // Example: 120 dpi gives 1.25, so the 1200 x 720 window below becomes 1500 x 900.
-            _dpiFactor = CreateGraphics().DpiX / 96d;
+            using (Graphics graphics = CreateGraphics()) _dpiFactor = graphics.DpiX / 96d;
      
             //Remove Test tabs from tabControlMain leaving at 'Main' and 'Log' tabs:
 
@@ -741,11 +741,11 @@ namespace EvsaRex
         }
 
         /// <summary>
-        /// Each tick adds one to the bar's value.
+        /// Each tick adds one to the bar's value, up to its maximum.
         /// </summary>
         private void timerMain_Tick(object sender, EventArgs e)
         {
-            progressBarMain.Value += 1;
+            if (progressBarMain.Value < progressBarMain.Maximum) progressBarMain.Value += 1;
         }
 
         /// <summary>

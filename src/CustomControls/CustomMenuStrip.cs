@@ -21,7 +21,8 @@ namespace EvsaRex.CustomControls
             
             DoubleBuffered = true; // if the BackgroundImage is what you're drawing to the control
             // DpiX over 96 is rounded up, so 144 DPI gives 2 and a padding of 12 on every side.
-            int dpiXmul = (int)Math.Ceiling(CreateGraphics().DpiX / 96d);
+            int dpiXmul;
+            using (Graphics graphics = CreateGraphics()) dpiXmul = (int)Math.Ceiling(graphics.DpiX / 96d);
             Padding = new Padding(6 * dpiXmul, 6 * dpiXmul, 6 * dpiXmul, 6 * dpiXmul);
         }
 
@@ -45,6 +46,8 @@ namespace EvsaRex.CustomControls
             // The line runs 2 px past both ends and 2 px above the bottom, in the colour
             // Extensions.Darken returns for BackColor with 0.1f.
             e.Graphics.DrawLine(borderPen, bounds.Left - 2, bounds.Bottom - 2, bounds.Left + bounds.Width + 2, bounds.Bottom - 2);
+            bgColor.Dispose();
+            borderPen.Dispose();
         }
     }
 }

@@ -47,7 +47,7 @@ namespace EvsaRex.CustomControls
             }
 
             // Paints the full row first, so the sign and text below draw on a clean background.
-            e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control), e.Bounds);
+            using (var brush = new SolidBrush(SystemColors.Control)) e.Graphics.FillRectangle(brush, e.Bounds);
 
             if (e.Node.Nodes.Count > 0)
             {
@@ -59,7 +59,8 @@ namespace EvsaRex.CustomControls
 
                     // The sign sits in a square as tall as the row, 4 px in from the left; a 20 px
                     // row gets the box from X+4 to X+24.
-                    e.Graphics.DrawString("-", this.Font, new SolidBrush(this.ForeColor),
+                    using (var brush = new SolidBrush(this.ForeColor))
+                    e.Graphics.DrawString("-", this.Font, brush,
                                 new Rectangle(e.Bounds.X + 4,
                                               e.Bounds.Y,
                                               e.Bounds.Height,
@@ -70,7 +71,8 @@ namespace EvsaRex.CustomControls
                     PointF point1 = new PointF(e.Bounds.X + 4, e.Bounds.Y + 4);
                     PointF point2 = new PointF(e.Bounds.X + e.Bounds.Height - 8, e.Bounds.Y + e.Bounds.Height / 2);
                     PointF point3 = new PointF(e.Bounds.X + 4, e.Bounds.Y + e.Bounds.Height - 4);
-                    e.Graphics.DrawString("+", this.Font, new SolidBrush(this.ForeColor),
+                    using (var brush = new SolidBrush(this.ForeColor))
+                    e.Graphics.DrawString("+", this.Font, brush,
                                new Rectangle(e.Bounds.X + 4,
                                              e.Bounds.Y,
                                              e.Bounds.Height,
@@ -79,7 +81,8 @@ namespace EvsaRex.CustomControls
             }
             // Text starts one row height to the right, leaving room for the sign, and is always
             // DimGray whatever ForeColor is.
-            e.Graphics.DrawString(e.Node.Text, this.Font, new SolidBrush(Color.DimGray),
+            using (var brush = new SolidBrush(Color.DimGray))
+            e.Graphics.DrawString(e.Node.Text, this.Font, brush,
                 new Rectangle(e.Bounds.X + e.Bounds.Height, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
         }
 
@@ -94,7 +97,7 @@ namespace EvsaRex.CustomControls
 
             // Children take their parent's index, so a root at index 3 and its direct children are
             // Aqua, while a root at index 2 is Blue.
-            e.Graphics.FillRectangle(new SolidBrush(((e.Node.Parent?.Index ?? e.Node.Index) % 2 == 0) ? Color.Blue : Color.Aqua), e.Bounds);
+            using (var brush = new SolidBrush(((e.Node.Parent?.Index ?? e.Node.Index) % 2 == 0) ? Color.Blue : Color.Aqua)) e.Graphics.FillRectangle(brush, e.Bounds);
 
             if (e.Node.Nodes.Count > 0)
             {
@@ -124,9 +127,11 @@ namespace EvsaRex.CustomControls
             }
             // The font size is 70% of the row height, e.g. 14 for a 20 px row, and a new Font is
             // made for every row.
+            using (var font = new Font(FontFamily.GenericMonospace, e.Bounds.Height * 0.7f))
+            using (var brush = new SolidBrush(Color.Black))
             e.Graphics.DrawString(e.Node.Text,
-              new Font(FontFamily.GenericMonospace, e.Bounds.Height * 0.7f),
-              new SolidBrush(Color.Black),
+              font,
+              brush,
               new Rectangle(
                   e.Bounds.X + e.Bounds.Height,
                   e.Bounds.Y,
