@@ -79,6 +79,13 @@ namespace EvsaRex.Tests
             }
         }
 
+        [Fact]
+        public void LoadXmlWithoutARootNameTakesAnyOfTheFiles()
+        {
+            AnswerDialogs(Stub(U100C + "module_status.xml"));
+            Assert.Equal("module_status", AFileLoader.LoadXml(null)?.Name.LocalName);
+        }
+
         static XElement Load(string file) => file == null ? null : XElement.Load(Stub(file));
 
         [Theory]

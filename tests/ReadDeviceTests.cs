@@ -31,6 +31,7 @@ namespace EvsaRex.Tests
         [InlineData("127.0.0.13", "U159", "_dtU159services", "RunningStatus", "not running", 0, 2)]
         [InlineData("127.0.0.14", "U158", "_dtU158outputs", "Alias", "ZDF HD (ZDF)", 0, 3)]
         [InlineData("127.0.0.15", "U125", "_dtU125outputs", "Alias", "Bayern 1", 0, 3)]
+        [InlineData("127.0.0.20", "U124", "_dtU125outputs", "Alias", "Bayern 1", 0, 3)]
         [InlineData("http://127.0.0.16/", "U118", "_dtU11Xoutputs", "Modulation", "PAL B/G", 0, 3)]
         [InlineData("127.0.0.17", "U194", "_dtU194inputs", "Enabled", "off", 3, 0)]
         [InlineData("127.0.0.18", "U174", "_dtU174outputs", "Standard", "DVB-T", 0, 3)]
@@ -59,13 +60,14 @@ namespace EvsaRex.Tests
         [Fact]
         public void ReadControllerTakesItsModulesFromItsFiles()
         {
-            var headEnd = Read(false, "127.0.0.10");
+            var headEnd = Read(false, "127.0.0.12", "127.0.0.10");
 
             Assert.Equal("U100-C", headEnd.LastAddedDevice.Name);
             Assert.Equal(new[] { "U144", "U158", "U125", "U174" }, headEnd.Modules.Select(m => m.Name));
             Assert.Equal("127.0.0.28", headEnd.Modules[3].MainIP);
             Assert.Equal(3, Rows(headEnd._dtU14Xinputs));
             Assert.Equal(3, Rows(headEnd._dtU174outputs));
+            Assert.Null(headEnd._dtU16Xinputs);
         }
 
         [Fact]

@@ -69,6 +69,18 @@ namespace EvsaRex.Tests
         }
 
         [Fact]
+        public void ProgressBarStopsAtItsMaximumWhenAReadTakesLong()
+        {
+            using (Form2 form = ShowForm2(NewFolder()))
+            {
+                var bar = Field<ProgressBar>(form, "progressBarMain");
+                bar.Value = bar.Maximum;
+                Click(form, "timerMain_Tick");
+                Assert.Equal(bar.Maximum, bar.Value);
+            }
+        }
+
+        [Fact]
         public void ResetEmptiesGridsAndTreeAndANewReadWorks()
         {
             using (Form2 form = ShowForm2(NewFolder()))
