@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
@@ -35,6 +36,9 @@ namespace EvsaRex.Tests
         /// <summary>A file of the device stand-ins, such as "127.0.0.11_U144/settings.xml".</summary>
         public static string Stub(string file) =>
             Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/devices", file));
+
+        /// <summary>A stand-in file as XML, or null for no file.</summary>
+        public static XElement Load(string file) => file == null ? null : XElement.Load(Stub(file));
 
         /// <summary>Form2 shown in a new working folder that holds an evsarexconfig.xml with this save folder.</summary>
         public static Form2 ShowForm2(string saveFolder)

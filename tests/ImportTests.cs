@@ -86,8 +86,6 @@ namespace EvsaRex.Tests
             Assert.Equal("module_status", AFileLoader.LoadXml(null)?.Name.LocalName);
         }
 
-        static XElement Load(string file) => file == null ? null : XElement.Load(Stub(file));
-
         [Theory]
         [InlineData(true, U144 + "settings.xml", U144 + "status.xml")]
         [InlineData(true, U144 + "status.xml", U144 + "settings.xml")]
