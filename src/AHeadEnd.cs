@@ -27,7 +27,7 @@ namespace EvsaRex
         public DataTable _dtU174inputs, _dtU174outputs;
 
 
-        public DataTable _dtTestOutputsRF, _dtOutputsIP;
+        public DataTable _dtOutputsRF, _dtOutputsIP;
 
 
         public event EventHandler<LoadDeviceEventArgs> LoadDeviceFinished;
@@ -621,29 +621,29 @@ namespace EvsaRex
             }
 
 
-            List<ModuleBase> testmodules = Modules?.Where(mb => mb.RFOutput != null && mb.RFOutput.Outputs != null)?.ToList();
-            if (testmodules?.Count > 0)
+            List<ModuleBase> rfmodules = Modules?.Where(mb => mb.RFOutput != null && mb.RFOutput.Outputs != null)?.ToList();
+            if (rfmodules?.Count > 0)
             {
-                _dtTestOutputsRF = new DataTable();
-                _dtTestOutputsRF.Columns.Add("Num", typeof(int));
-                _dtTestOutputsRF.Columns.Add("RF");
-                _dtTestOutputsRF.Columns.Add("Enabled");
-                _dtTestOutputsRF.Columns.Add("Status");
-                _dtTestOutputsRF.Columns.Add("Alias");
-                _dtTestOutputsRF.Columns.Add("Frequency", typeof(double));
-                _dtTestOutputsRF.Columns.Add("Standard");
-                _dtTestOutputsRF.Columns.Add("Modulation");
-                _dtTestOutputsRF.Columns.Add("QAM Order");
-                _dtTestOutputsRF.Columns.Add("SymbolRate");
-                _dtTestOutputsRF.Columns.Add("TSID");
-                _dtTestOutputsRF.Columns.Add("ONID");
-                _dtTestOutputsRF.Columns.Add("SID");
-                _dtTestOutputsRF.Columns.Add("Device");
-                _dtTestOutputsRF.Columns.Add("MainIP");
-                _dtTestOutputsRF.Columns.Add("Position");
+                _dtOutputsRF = new DataTable();
+                _dtOutputsRF.Columns.Add("Num", typeof(int));
+                _dtOutputsRF.Columns.Add("RF");
+                _dtOutputsRF.Columns.Add("Enabled");
+                _dtOutputsRF.Columns.Add("Status");
+                _dtOutputsRF.Columns.Add("Alias");
+                _dtOutputsRF.Columns.Add("Frequency", typeof(double));
+                _dtOutputsRF.Columns.Add("Standard");
+                _dtOutputsRF.Columns.Add("Modulation");
+                _dtOutputsRF.Columns.Add("QAM Order");
+                _dtOutputsRF.Columns.Add("SymbolRate");
+                _dtOutputsRF.Columns.Add("TSID");
+                _dtOutputsRF.Columns.Add("ONID");
+                _dtOutputsRF.Columns.Add("SID");
+                _dtOutputsRF.Columns.Add("Device");
+                _dtOutputsRF.Columns.Add("MainIP");
+                _dtOutputsRF.Columns.Add("Position");
 
                 i = 0;
-                foreach (ModuleBase mb in testmodules)
+                foreach (ModuleBase mb in rfmodules)
                 {
                     mb.RFOutput.Outputs.ForEach(output =>
                     {
@@ -655,13 +655,13 @@ namespace EvsaRex
                         mb.DisplayName, mb.MainIP, $"B{mb.Base}_S{mb.Slot}"
                         };
 
-                        _dtTestOutputsRF.Rows.Add(temp);
+                        _dtOutputsRF.Rows.Add(temp);
                     });
                 }
             }
 
-            List<ModuleBase> testmodulesIP = Modules?.Where(mb => mb.IPOutput != null && mb.IPOutput.Outputs != null)?.ToList();
-            if (testmodulesIP?.Count > 0)
+            List<ModuleBase> ipmodules = Modules?.Where(mb => mb.IPOutput != null && mb.IPOutput.Outputs != null)?.ToList();
+            if (ipmodules?.Count > 0)
             {
                 _dtOutputsIP = new DataTable();
                 _dtOutputsIP.Columns.Add("Num", typeof(int));
@@ -687,7 +687,7 @@ namespace EvsaRex
                 _dtOutputsIP.Columns.Add("Position");
 
                 i = 0;
-                foreach (ModuleBase mb in testmodulesIP)
+                foreach (ModuleBase mb in ipmodules)
                 {
                     mb.IPOutput.Outputs.ForEach(output =>
                     {
@@ -941,7 +941,7 @@ namespace EvsaRex
             _dtQboxChannels = null; _dtQboxFMChannels = null; _dtQboxLcnServices = null;
             _dtU194inputs = null; _dtU194outputs = null;
             _dtU174inputs = null; _dtU174outputs = null;
-            _dtTestOutputsRF = null; _dtOutputsIP = null;
+            _dtOutputsRF = null; _dtOutputsIP = null;
         }
 
         public bool SaveFiles(string firstfolderpath)

@@ -327,7 +327,7 @@ namespace EvsaRex
 
         }
 
-        private void dgvQBoxInputs_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dgvQBoxLcn_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             DataGridView dgv = (DataGridView)sender;
 
@@ -343,7 +343,7 @@ namespace EvsaRex
 
         }
 
-        private void dgvQBoxOutputs_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dgvQBoxInputs_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             DataGridView dgv = (DataGridView)sender;
 
@@ -383,7 +383,7 @@ namespace EvsaRex
 
         }
 
-        private void dgvOutputsRF_DataBindingComplete_1(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dgvOutputsRF_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             DataGridView dgv = (DataGridView)sender;
 

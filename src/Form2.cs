@@ -71,10 +71,7 @@ namespace EvsaRex
         BindingSource _bsU174Inputs;
         BindingSource _bsU174Outputs;
 
-        /// <summary>
-        /// Despite its name, this source feeds dgvOutputsRF from _dtTestOutputsRF.
-        /// </summary>
-        BindingSource _bsTest;
+        BindingSource _bsOutputsRF;
 
         BindingSource _bsOutputsIP;
 
@@ -429,7 +426,7 @@ namespace EvsaRex
             _bsU174Inputs = new BindingSource();
             _bsU174Outputs = new BindingSource();
 
-            _bsTest = new BindingSource();
+            _bsOutputsRF = new BindingSource();
 
             _bsOutputsIP = new BindingSource();
 
@@ -466,7 +463,7 @@ namespace EvsaRex
             _bsU174Inputs.DataSource = _aheadend._dtU174inputs;
             _bsU174Outputs.DataSource = _aheadend._dtU174outputs;
 
-            _bsTest.DataSource = _aheadend._dtTestOutputsRF;
+            _bsOutputsRF.DataSource = _aheadend._dtOutputsRF;
 
             _bsOutputsIP.DataSource = _aheadend._dtOutputsIP;
 
@@ -536,7 +533,7 @@ namespace EvsaRex
             dgvU174inputs.DataSource = _bsU174Inputs;
             dgvU174outputs.DataSource = _bsU174Outputs;
 
-            dgvOutputsRF.DataSource = _bsTest;
+            dgvOutputsRF.DataSource = _bsOutputsRF;
 
             dgvOutputsIP.DataSource = _bsOutputsIP;
 
@@ -618,8 +615,8 @@ namespace EvsaRex
             }
 
           
-            //Somehow data from the last run seem to persist to the last tab ('TestOutputs')
-            //even after resetting all dataTables in AHeadEnd' BuildDataset()). 
+            //Somehow data from the last run seem to persist to the last tab ('RF Outputs')
+            //even after resetting all dataTables in AHeadEnd' MakeDataTables()). 
             //This revalidation is work-around always clearing all tables.
 
             InitBindingSources();

@@ -50,7 +50,7 @@ namespace EvsaRex.Tests
             Assert.True(rows.Count >= 2);
             Assert.Contains(rows, r => r[column].ToString() == value);
             Assert.Equal(ipRows, Rows(headEnd._dtOutputsIP));
-            Assert.Equal(rfRows, Rows(headEnd._dtTestOutputsRF));
+            Assert.Equal(rfRows, Rows(headEnd._dtOutputsRF));
             var node = headEnd.Modules[0].AsTreeNode();
             Assert.Equal(new[] { headEnd.Modules[0].MainIP, headEnd.Modules[0].HWID, headEnd.Modules[0].SW, "Active Alarms" },
                 node.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text));
@@ -82,7 +82,7 @@ namespace EvsaRex.Tests
             Assert.Equal(new[] { "U144", "U158", "U125" }, headEnd.Modules.Select(m => m.Name));
             Assert.Same(headEnd.Controller.ModuleBasesLive, headEnd.Modules);
             Assert.Contains(log, m => m.StartsWith("Finished with errors.") && m.Contains("http://127.0.0.28/module.xml"));
-            Assert.Equal(6, Rows(headEnd._dtTestOutputsRF));
+            Assert.Equal(6, Rows(headEnd._dtOutputsRF));
         }
 
         [Fact]
