@@ -1,7 +1,4 @@
 using System;
-using System.Windows.Forms;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
-using System.Runtime.ConstrainedExecution;
 
 namespace EvsaRex
 {

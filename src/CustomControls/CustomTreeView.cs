@@ -10,8 +10,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
-using static System.Net.Mime.MediaTypeNames;
-
 namespace EvsaRex.CustomControls
 {
     public class CustomTreeView : TreeView
