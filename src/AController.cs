@@ -33,7 +33,7 @@ namespace EvsaRex
 
         private void Process()
         {
-            System.Xml.Linq.XElement settings = _mb.ModuleSettingsXml;
+            XElement settings = _mb.ModuleSettingsXml;
             XElement status = _mb.ModuleStatusXml;	
 
 			XElement moduleSettingsNoNs = settings.RemoveAllNamespaces();
@@ -43,20 +43,20 @@ namespace EvsaRex
 			IEnumerable<XElement> statuses = moduleStatusNoNs?.XPathSelectElements("./module/status");			
 
 			IEnumerable<XElement> modules = elements?.Where(elem => elem.HasElements);
-            IEnumerable<XElement> statusex = statuses?.Where(elem => elem.HasElements && elem.XPathSelectElement("./name") != null);
+            IEnumerable<XElement> namedstatuses = statuses?.Where(elem => elem.HasElements && elem.XPathSelectElement("./name") != null);
 
             IEnumerable<string> mainipEnum = modules?.Attributes("mainip")?.Select(attr => attr.Value);
 			this._mainIPs = mainipEnum?.ToList();
-			List<XElement> msl = modules.ToList();
-			List<XElement> ssl = statusex.ToList();			
+			List<XElement> settingslist = modules.ToList();
+			List<XElement> statuslist = namedstatuses.ToList();			
 
             _mbListStatic = new List<ModuleBase>();
-			for (int i = 0; i < msl.Count; i++) 
+			for (int i = 0; i < settingslist.Count; i++) 
 			{
-                ModuleBase tmp = new ModuleBase(msl[i], ssl.Find(st => st.Parent.Attribute("mainip")?.Value == msl[i].Attribute("mainip")?.Value));	// here root1 = settings, root2 = status
-				if (tmp.IsValid)
+                ModuleBase module = new ModuleBase(settingslist[i], statuslist.Find(st => st.Parent.Attribute("mainip")?.Value == settingslist[i].Attribute("mainip")?.Value));	// here root1 = settings, root2 = status
+				if (module.IsValid)
                 {
-					_mbListStatic.Add(tmp);
+					_mbListStatic.Add(module);
                 }
 			}
 		}

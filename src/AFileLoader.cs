@@ -91,8 +91,8 @@ namespace EvsaRex
 
         private static async Task<string> GetFileStringAsync(string filepath)
         {
-            var hch = new HttpClientHandler();
-            using (var hc = new HttpClient(hch))
+            var handler = new HttpClientHandler();
+            using (var hc = new HttpClient(handler))
             {
                 hc.Timeout = TimeSpan.FromSeconds(10);
                 try
@@ -125,8 +125,8 @@ namespace EvsaRex
             {
                 return destination + "/" + filename;
             }
-            var reg = @"\b(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\b";
-            var match = Regex.Match(destination, reg);
+            var ipPattern = @"\b(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\b";
+            var match = Regex.Match(destination, ipPattern);
             if (match.Success)
             {
                 var i0 = int.Parse(match.Groups[1].Value);
@@ -136,16 +136,16 @@ namespace EvsaRex
                 var ipaddr = string.Format("{0}.{1}.{2}.{3}", i0, i1, i2, i3);
                 return "http://" + ipaddr + "/" + filename;
             }
-            var reg2 = @"http[s]*://([^# ]+)";
-            var match2 = Regex.Match(destination, reg2);
-            if (match2.Success)
+            var urlPattern = @"http[s]*://([^# ]+)";
+            var urlMatch = Regex.Match(destination, urlPattern);
+            if (urlMatch.Success)
             {
-                var caddr = match2.Value;
-                if (caddr.EndsWith("/"))
+                var url = urlMatch.Value;
+                if (url.EndsWith("/"))
                 {
-                    caddr = caddr.Substring(0, caddr.LastIndexOf("/"));
+                    url = url.Substring(0, url.LastIndexOf("/"));
                 }
-                return caddr + "/" + filename;
+                return url + "/" + filename;
             }
             return destination;
         }

@@ -20,9 +20,9 @@ namespace EvsaRex
                 IEnumerable<XElement> BoxSettingChannels = _boxConfiguration?.XPathSelectElements("settings/frontend_service/channel");
                 // Box states
                 IEnumerable<XElement> BoxStateInputChannels = _status?.XPathSelectElements("frontend_service/channel");
-                IEnumerable<XElement> BoxOuputChannels = _boxConfiguration?.XPathSelectElements("settings/qam_service/channel");
+                IEnumerable<XElement> BoxOutputChannels = _boxConfiguration?.XPathSelectElements("settings/qam_service/channel");
 
-                if (BoxSettingChannels != null && BoxOuputChannels != null && BoxSettingChannels.Count() == BoxOuputChannels.Count())
+                if (BoxSettingChannels != null && BoxOutputChannels != null && BoxSettingChannels.Count() == BoxOutputChannels.Count())
                 {
                     List<SingleQamBoxChannel> qamchannels = new List<SingleQamBoxChannel>();
                     List<XElement> stateinputs = BoxStateInputChannels?.ToList();
@@ -31,7 +31,7 @@ namespace EvsaRex
                     {
                         for (int i = 0; i < BoxSettingChannels.Count(); i++)
                         {
-                            SingleQamBoxChannel item = new SingleQamBoxChannel(BoxSettingChannels.ToList()[i], BoxOuputChannels.ToList()[i], stateinputs[i]);
+                            SingleQamBoxChannel item = new SingleQamBoxChannel(BoxSettingChannels.ToList()[i], BoxOutputChannels.ToList()[i], stateinputs[i]);
                             qamchannels.Add(item);
                         }
                     }
@@ -39,7 +39,7 @@ namespace EvsaRex
                     {
                         for (int i = 0; i < BoxSettingChannels.Count(); i++)
                         {
-                            SingleQamBoxChannel item = new SingleQamBoxChannel(BoxSettingChannels.ToList()[i], BoxOuputChannels.ToList()[i], null);
+                            SingleQamBoxChannel item = new SingleQamBoxChannel(BoxSettingChannels.ToList()[i], BoxOutputChannels.ToList()[i], null);
 
                             qamchannels.Add(item);
                         }
@@ -237,13 +237,13 @@ namespace EvsaRex
         {
             get
             {
-                string tmp = _lcnService?.Element("alias")?.Value;
-                int ntest = tmp?.LastIndexOf(",") ?? -1;
-                if (ntest > -1)
+                string alias = _lcnService?.Element("alias")?.Value;
+                int commapos = alias?.LastIndexOf(",") ?? -1;
+                if (commapos > -1)
                 {
-                    return tmp.Substring(0, ntest);
+                    return alias.Substring(0, commapos);
                 }
-                return tmp;
+                return alias;
             }
         }
         public int SID => int.TryParse(_lcnService?.Element("servid")?.Value, out int result) ? result : 0;

@@ -81,10 +81,10 @@ namespace EvsaRex
 
                 _rfinput = settCh?.XPathSelectElement("service/source")?.Value;
                 Int32.TryParse(settCh?.XPathSelectElement("service/sid")?.Value, out this._sid);
-                string _s = settCh?.XPathSelectElement("service/service_name")?.Value;
-                _name = _s;
-                if (_s != null && _s.LastIndexOf(",") > -1)
-                    _name = _s.Substring(0, _s.LastIndexOf(","));
+                string serviceName = settCh?.XPathSelectElement("service/service_name")?.Value;
+                _name = serviceName;
+                if (serviceName != null && serviceName.LastIndexOf(",") > -1)
+                    _name = serviceName.Substring(0, serviceName.LastIndexOf(","));
                 _enable = settCh?.XPathSelectElement("output/ena")?.Value;
                 Double.TryParse(settCh?.XPathSelectElement("output/freq")?.Value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out this._frequency);
 

@@ -63,18 +63,18 @@ namespace EvsaRex
         }
         private void ProcessRF()
         {
-            var sess = _settings.Element("rf_data");
+            var sett = _settings.Element("rf_data");
             var stat = _status.Element("output");
 
             _rfChannels = new List<SingleOutputU159>();
 
-            var s = sess?.XPathSelectElements("rf_channel_list/chan")?.ToList();
+            var s = sett?.XPathSelectElements("rf_channel_list/chan")?.ToList();
             var st = stat?.XPathSelectElements("channel_list/channel")?.ToList();
             for (int i = 0; i < s?.Count; i++)
             {
-                var ss = s[i];
-                var sstat = st[i];
-                var x = new SingleOutputU159(sstat, ss);
+                var chan = s[i];
+                var channel = st[i];
+                var x = new SingleOutputU159(channel, chan);
                 _rfChannels.Add(x);
             }
         }

@@ -54,11 +54,11 @@ namespace EvsaRex
                 XElement settCh = settingsOutputChannelsList[i];
                 string number = settCh.Attribute("num").Value;
                 string path = "ip_tx/channel[@num = '" + number + "']";
-                XElement statuChan = _status?.XPathSelectElement(path);
+                XElement statusChan = _status?.XPathSelectElement(path);
 
-                if (i < Inputs.Count || statuChan != null)
+                if (i < Inputs.Count || statusChan != null)
                 {
-                    SingleOutputStreamer output = new SingleOutputStreamer(settCh, statuChan);
+                    SingleOutputStreamer output = new SingleOutputStreamer(settCh, statusChan);
                     _outputs.Add(output);
                 }
             }
@@ -103,7 +103,7 @@ namespace EvsaRex
             return dt;
         }
 
-        public System.Data.DataTable GetDataTableIOutputs()
+        public System.Data.DataTable GetDataTableOutputs()
         {
             System.Data.DataTable dt = new System.Data.DataTable();
 

@@ -22,21 +22,21 @@ namespace EvsaRex
             _status = status?.RemoveAllNamespaces();
 
             #region inputs
-            IEnumerable<XElement> xElements = _settings?.XPathSelectElements("ip_receive/ip_rx");
-            IEnumerable<XElement> statinputsettings = _status?.XPathSelectElements("ip_rx/channel");
-            if (xElements?.Count() > 0 && statinputsettings?.Count() > 0 && xElements.Count() == statinputsettings.Count())
+            IEnumerable<XElement> settingsinputs = _settings?.XPathSelectElements("ip_receive/ip_rx");
+            IEnumerable<XElement> statusinputs = _status?.XPathSelectElements("ip_rx/channel");
+            if (settingsinputs?.Count() > 0 && statusinputs?.Count() > 0 && settingsinputs.Count() == statusinputs.Count())
             {
                 // inputs for labelprint
-                List<XElement> xnodes = xElements.ToList();
-                List<XElement> statusnodes = statinputsettings.ToList();
+                List<XElement> settingsnodes = settingsinputs.ToList();
+                List<XElement> statusnodes = statusinputs.ToList();
                 _inputs = new List<SingleInputIPRX>();
-                for (int j = 0; j < xnodes.Count(); j++)
+                for (int j = 0; j < settingsnodes.Count(); j++)
                 {
-                    XElement inputelem = xnodes[j];
-                    XElement statinputsett = statusnodes[j];
+                    XElement inputelem = settingsnodes[j];
+                    XElement statusinput = statusnodes[j];
 
-                    SingleInputIPRX sipr = new SingleInputIPRX(inputelem, statinputsett);
-                    _inputs.Add(sipr);
+                    SingleInputIPRX singleinput = new SingleInputIPRX(inputelem, statusinput);
+                    _inputs.Add(singleinput);
                 }
             }
             #endregion
@@ -48,13 +48,13 @@ namespace EvsaRex
 
             for (int i = 0; i < settingsIpTx?.Count; i++)
             {
-                XElement txxelm = settingsIpTx[i];
-                string num = txxelm.Attribute("num").Value;
-                string statchannnelslk = "ip_tx/channel" + "[@num = '" + num + "']";
-                XElement statrxsingelchannel = _status?.XPathSelectElement(statchannnelslk);
-                if (i < _inputs?.Count || statrxsingelchannel != null)
+                XElement iptx = settingsIpTx[i];
+                string num = iptx.Attribute("num").Value;
+                string statXPath = "ip_tx/channel" + "[@num = '" + num + "']";
+                XElement statChannel = _status?.XPathSelectElement(statXPath);
+                if (i < _inputs?.Count || statChannel != null)
                 {
-                    SingleOutputStreamer ipTxElem = new SingleOutputStreamer(txxelm, statrxsingelchannel);
+                    SingleOutputStreamer ipTxElem = new SingleOutputStreamer(iptx, statChannel);
                     _outputs.Add(ipTxElem);
                 }
             }

@@ -102,11 +102,11 @@ namespace EvsaRex
             _base = module.XPathSelectElement("base")?.Value;
             _slot = module.XPathSelectElement("slot")?.Value;
             _mgmtA = module.XPathSelectElement("ip/mgmt[@num = '1']/address")?.Value;
-            var settingsA = module.XPathSelectElement("ip/mgmt[@num = '1']/active")?.Value == "on";
+            var activeA = module.XPathSelectElement("ip/mgmt[@num = '1']/active")?.Value == "on";
             _mgmtB = module.XPathSelectElement("ip/mgmt[@num = '2']/address")?.Value;
-            var settingsB = module.XPathSelectElement("ip/mgmt[@num = '2']/active")?.Value == "on";
-            _mainIP = settingsB ? _mgmtB : _mgmtA;
-            _mainIP = settingsA ? _mgmtA : _mainIP;
+            var activeB = module.XPathSelectElement("ip/mgmt[@num = '2']/active")?.Value == "on";
+            _mainIP = activeB ? _mgmtB : _mgmtA;
+            _mainIP = activeA ? _mgmtA : _mainIP;
         }
 
         private void ProcessStatusXml(XElement status)

@@ -426,10 +426,10 @@ namespace EvsaRex
 			IEnumerable<XElement> elements = msNoNs?.XPathSelectElements("settings");
 			IEnumerable<XElement> statuses = mstNoNs?.XPathSelectElements("module");
 			IEnumerable<XElement> modules = elements?.Where(elem => elem.HasElements);
-			IEnumerable<XElement> statusex = statuses?.Where(elem => elem.HasElements && elem.XPathSelectElement("./status/name") != null);
+			IEnumerable<XElement> namedstatuses = statuses?.Where(elem => elem.HasElements && elem.XPathSelectElement("./status/name") != null);
 
 			IEnumerable<string> mainipEnumMs = modules?.Attributes("mainip")?.Select(attr => attr.Value);
-			IEnumerable<string> mainipEnumMst = statusex?.Attributes("mainip")?.Select(attr => attr.Value);
+			IEnumerable<string> mainipEnumMst = namedstatuses?.Attributes("mainip")?.Select(attr => attr.Value);
 			return mainipEnumMs.SequenceEqual(mainipEnumMst);
 
 		}

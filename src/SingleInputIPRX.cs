@@ -40,8 +40,8 @@ namespace EvsaRex
                 _services = new List<IPRXService>();
                 statusChannel?.Element("services")?.Elements("service")?.ToList()?.ForEach(elem =>
                 {
-                    IPRXService _s = new IPRXService(elem);
-                    _services.Add(_s);
+                    IPRXService service = new IPRXService(elem);
+                    _services.Add(service);
                 });
 
                 // RX1 Main if default

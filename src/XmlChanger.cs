@@ -194,8 +194,8 @@ namespace EvsaRex
         {
             // Finds the first dotted quad in the text whose four parts each lie in 0 to 255;
             // groups 1 to 4 hold the parts from left to right.
-            string patern = @"\b(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\b";
-            var match = Regex.Match(initialIP, patern);
+            string pattern = @"\b(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\b";
+            var match = Regex.Match(initialIP, pattern);
             if (match.Success)
             {
                 List<Int32[]> ipAds = new List<Int32[]>();
