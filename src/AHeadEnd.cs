@@ -913,7 +913,7 @@ namespace EvsaRex
                 if (mb.Name == "U100-C")
                 {
                     _controller = new AController(mb);
-                    _modules = _controller?.ModuleBasesLive ?? _controller.ModuleBasesStatic; ;                   
+                    _modules = _controller?.ModuleBasesLive ?? _controller.ModuleBasesStatic;
                     _lastdevice = mb;
                 }
                 else

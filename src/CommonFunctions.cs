@@ -132,10 +132,8 @@ namespace EvsaRex
 						return false;
 				}
 			}
-			catch (Exception exc)
+			catch
 			{
-				string err = "ERR[ping]: " + exc.Message;
-				
 				return false;
 			}
 			finally
@@ -198,7 +196,7 @@ namespace EvsaRex
 
 		public static string ExtractIP(this string ipstring)
 		{
-			if (String.IsNullOrEmpty(ipstring) || string.IsNullOrEmpty(ipstring))
+			if (String.IsNullOrEmpty(ipstring))
 			{
 				return null;
 			}

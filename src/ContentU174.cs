@@ -75,16 +75,16 @@ namespace EvsaRex
                 {
                     Num = 0;
                 }
-                Enabled = Status = chsett?.XPathSelectElement("output/rf_on")?.Value;
+                Enabled = chsett?.XPathSelectElement("output/rf_on")?.Value;
                 Status = chstat?.Element("status")?.Value;
 
                 if (int.TryParse(chstat?.Element("tsid")?.Value, out int tsid))
                 {
                     TSID = tsid;
                 }
-                if (int.TryParse(chstat?.Element("onid")?.Value, out int o))
+                if (int.TryParse(chstat?.Element("onid")?.Value, out int onid))
                 {
-                    ONID = o;
+                    ONID = onid;
                 }
                 Name = chstat?.Element("alias")?.Value;
                 Standard = chsett?.XPathSelectElement("parameter/standard")?.Value;

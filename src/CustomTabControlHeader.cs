@@ -100,10 +100,7 @@ namespace EvsaRex
 			base.OnPaint(e);
 
 			// Fill background.
-			using (var backgroundBrush = new SolidBrush(this.BackgroundColor))
-			{
-				e.Graphics.Clear(BackgroundColor);
-			}
+			e.Graphics.Clear(BackgroundColor);
 
 			// Draw all tabs.
 			for (int i = 0; i < this.TabPages.Count; ++i)

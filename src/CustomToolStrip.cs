@@ -28,7 +28,7 @@ namespace EvsaRex {
             DoubleBuffered = true;
 
             RenderMode = ToolStripRenderMode.ManagerRenderMode;
-            Renderer = new ToolStripProfessionalRenderer() { RoundedEdges = false } as ToolStripRenderer;
+            Renderer = new ToolStripProfessionalRenderer() { RoundedEdges = false };
             Size = new Size(PreferredSize.Width, PreferredSize.Height);
             GripStyle = ToolStripGripStyle.Hidden;
             LineColor = SystemColors.ScrollBar;

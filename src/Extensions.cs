@@ -20,10 +20,6 @@ namespace EvsaRex {
             return Color.FromArgb(red, green, blue);
         }
         public static Color Darken (this Color color, float amount) {
-            // Get the color values.
-            _ = color.R;
-            _ = color.G;
-            _ = color.B;
             // Apply darken method.
             float new_r = color.R * (1.0f - amount),
                   new_g = color.G * (1.0f - amount),

@@ -363,7 +363,7 @@ namespace EvsaRex
                         ProcessXml(root2);
                         return base.Error == null;
                     }
-                    break; ;
+                    break;
                 case CommonFunctions.status:
                     if (root2?.Name.LocalName == CommonFunctions.settings)
                     {
@@ -541,7 +541,7 @@ namespace EvsaRex
                         _error = e.Message;
                         Console.WriteLine("DocumentSave failed. " + _error);
                     }
-                    break; ;
+                    break;
             }
             return;
         }

@@ -38,7 +38,7 @@ namespace EvsaRex
                 case "U116":
                 case "U118":
                 case "U208":
-                    Console.WriteLine("PAL device found [" + (settingsxml?.RemoveAllNamespaces()).Element("name")?.Value + "].");
+                    Console.WriteLine("PAL device found [" + deviceName + "].");
                     var xpathsett = "tv_rf/rf";
                     var xpathstat = "output/channel";
                     Outputs = CalculateOutputs(xpathsett, xpathstat, settingsxml, statusxml);
@@ -46,7 +46,7 @@ namespace EvsaRex
                     break;
                 case "U124":
                 case "U125":
-                    Console.WriteLine("FM device found [" + settingsxml.RemoveAllNamespaces().Element("name")?.Value + "].");
+                    Console.WriteLine("FM device found [" + deviceName + "].");
                     xpathsett = "fm_service/channel";
                     xpathstat = "output/channel";
                     Outputs = CalculateOutputs(xpathsett, xpathstat, settingsxml, statusxml);
@@ -54,14 +54,14 @@ namespace EvsaRex
                     break;
                 case "U158":
                 case "U154":
-                    Console.WriteLine("QAM device found [" + settingsxml.RemoveAllNamespaces().Element("name")?.Value + "].");
+                    Console.WriteLine("QAM device found [" + deviceName + "].");
                     xpathsett = "qam_service/channel";
                     xpathstat = "output/channel";
                     Outputs = CalculateOutputs(xpathsett, xpathstat, settingsxml, statusxml);
                     RFStandard = "DVB-C";
                     break;
                 case "U174":
-                    Console.WriteLine("COFDM device found [" + settingsxml.RemoveAllNamespaces().Element("name")?.Value + "].");
+                    Console.WriteLine("COFDM device found [" + deviceName + "].");
                     xpathsett = "cofdm_service/channel";
                     xpathstat = "output/channel";
                     Outputs = CalculateOutputs(xpathsett, xpathstat, settingsxml, statusxml);
@@ -72,7 +72,7 @@ namespace EvsaRex
                 case "U159-S":
                 case "U159-B":
                 case "U159-T":
-                    Console.WriteLine("QAM device found [" + (settingsxml?.RemoveAllNamespaces()).Element("name")?.Value + "].");
+                    Console.WriteLine("QAM device found [" + deviceName + "].");
                     RFStandard = "DVB-C";
                     xpathsett = "rf_data/rf_channel_list/chan";
                     xpathstat = "output/channel_list/channel";
@@ -100,19 +100,17 @@ namespace EvsaRex
                     }
                     foreach (SingleOutputRF output in Outputs)
                     {
-                        var actualoutputs = this.actualoutputs.Find(ts => ts.tsno == output.TSNO);
-                        int ch = actualoutputs.tsid;
-                        int o = actualoutputs.onid;
+                        var actualoutput = actualoutputs.Find(ts => ts.tsno == output.TSNO);
                         string muxAlias = tsMuxes.Find(mux => mux.tsno == output.TSNO).alias;
 
-                        output.TSID = ch;
-                        output.ONID = o;
+                        output.TSID = actualoutput.tsid;
+                        output.ONID = actualoutput.onid;
                         output.Alias = muxAlias ?? output.Alias;
                     }
 
                     break;
                 default:
-                    Console.WriteLine("Device not supported (no RF output) [" + (settingsxml?.RemoveAllNamespaces()).Element("name")?.Value + "].");
+                    Console.WriteLine("Device not supported (no RF output) [" + deviceName + "].");
                     return;
             }
         }

@@ -36,17 +36,13 @@ namespace EvsaRex.CustomControls
             base.OnPaintBackground(e);
 
             Color backColor = BackColor;
-            Extensions.Darken(backColor, 0.02f);
-
             Color borderColor = Extensions.Darken(backColor, 0.1f);
-            SolidBrush bgColor = new SolidBrush(backColor);
             Pen borderPen = new Pen(borderColor, 1f);
             Rectangle bounds = new Rectangle(0, 0, Width, Height);
 
             // The line runs 2 px past both ends and 2 px above the bottom, in the colour
             // Extensions.Darken returns for BackColor with 0.1f.
             e.Graphics.DrawLine(borderPen, bounds.Left - 2, bounds.Bottom - 2, bounds.Left + bounds.Width + 2, bounds.Bottom - 2);
-            bgColor.Dispose();
             borderPen.Dispose();
         }
     }

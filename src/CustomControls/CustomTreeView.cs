@@ -51,10 +51,6 @@ namespace EvsaRex.CustomControls
             {
                 if (e.Node.IsExpanded == true)
                 {
-                    PointF point1 = new PointF(e.Bounds.X + 4, e.Bounds.Y + 4);
-                    PointF point2 = new PointF(e.Bounds.X + e.Bounds.Height - 8, e.Bounds.Y + 4);
-                    PointF point3 = new PointF(e.Bounds.X + e.Bounds.Height / 2 - 2, e.Bounds.Y + e.Bounds.Height - 6);
-
                     // The sign sits in a square as tall as the row, 4 px in from the left; a 20 px
                     // row gets the box from X+4 to X+24.
                     using (var brush = new SolidBrush(this.ForeColor))
@@ -66,9 +62,6 @@ namespace EvsaRex.CustomControls
                 } 
                 else
                 {
-                    PointF point1 = new PointF(e.Bounds.X + 4, e.Bounds.Y + 4);
-                    PointF point2 = new PointF(e.Bounds.X + e.Bounds.Height - 8, e.Bounds.Y + e.Bounds.Height / 2);
-                    PointF point3 = new PointF(e.Bounds.X + 4, e.Bounds.Y + e.Bounds.Height - 4);
                     using (var brush = new SolidBrush(this.ForeColor))
                     e.Graphics.DrawString("+", this.Font, brush,
                                new Rectangle(e.Bounds.X + 4,
