@@ -52,14 +52,14 @@ namespace EvsaRex
 
             for (int i = 0; i < setts.Count; i++)
             {
-                var one = setts[i];
-                var num = one.Attribute("num").Value;
+                var iptx = setts[i];
+                var num = iptx.Attribute("num").Value;
                 var statXPath = $"ip_tx/channel[@num = '{num}']";
-                var stati = _status?.XPathSelectElement(statXPath);
+                var statChannel = _status?.XPathSelectElement(statXPath);
 
-                if (i < this.Inputs.Count || stati != null)
+                if (i < this.Inputs.Count || statChannel != null)
                 {
-                    var s = new SingleOutputStreamer(one, stati);
+                    var s = new SingleOutputStreamer(iptx, statChannel);
                     _outputs.Add(s);
                 }
             }
