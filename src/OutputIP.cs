@@ -22,7 +22,7 @@ namespace EvsaRex
             }
             _settings = settingsxml.RemoveAllNamespaces();
             _status = statusxml.RemoveAllNamespaces();
-            _deviceName = _settings?.RemoveAllNamespaces()?.Element("name")?.Value;
+            _deviceName = _settings.Element("name")?.Value;
 
             if (_deviceName == null)
             {

@@ -26,7 +26,7 @@ namespace EvsaRex
             settingsXml = settingsxml.RemoveAllNamespaces();
             statusXml = statusxml.RemoveAllNamespaces();
 
-            string deviceName = settingsxml?.RemoveAllNamespaces().Element("name")?.Value;
+            string deviceName = settingsXml.Element("name")?.Value;
             if (deviceName == null)
             {
                 Console.WriteLine("No device name found.");
